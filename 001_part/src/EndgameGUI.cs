@@ -1,0 +1,50 @@
+using UnityEngine;
+
+public partial class EndgameGUI : MonoBehaviour {
+
+    float defoult_width = 800F; 
+    float font_szorzo = 1;
+    int font_szorzo_int = 1;
+
+	void Start () {
+
+        int width = Screen.width;
+        int height = Screen.height;
+
+        float length = (width * Camera.main.orthographicSize) / 1f;
+        float square = height / menu_sorok;
+
+        float ratio = (2 / menu_sorok * Camera.main.orthographicSize);
+
+        font_szorzo = width / defoult_width;
+
+    //Leaderboard gomb
+        GameObject g1 = GameObject.CreatePrimitive(PrimitiveType.Cube);
+        g1.transform.position = new Vector3(0f, 0f, ratio);
+        g1.transform.localScale = new Vector3((length / square) * (ratio - padding), 2f, ratio - padding);
+        g1.transform.localRotation = new Quaternion(90f, 0f, 0f, 1f);
+        g1.renderer.material.shader = Shader.Find("Self-Illumin/Bumped Diffuse");
+        g1.renderer.material.color = color_leaderboard;
+        g1.AddComponent("ToHighScore");
+
+    //Restart
+        GameObject g3 = GameObject.CreatePrimitive(PrimitiveType.Cube);
+        g3.transform.position = new Vector3(0f, 0f, -ratio);
+        g3.transform.localScale = new Vector3((length / square) * (ratio - padding), 2f, ratio - padding);
+        g3.transform.localRotation = new Quaternion(90f, 0f, 0f, 1f);
+        g3.renderer.material.shader = Shader.Find("Self-Illumin/Bumped Diffuse");
+        g3.renderer.material.color = color_credits;
+        g3.AddComponent("LoadGamePrev");
+	}
+
+    void OnGUI() {
+
+        GUIStyle temp = GUI.skin.GetStyle("Label");
+        temp.alignment = TextAnchor.MiddleCenter;
+        temp.font = f;
+        font_szorzo_int = (int)(font_size * font_szorzo);
+        temp.fontSize = font_szorzo_int;
+        GUI.Label(new Rect(0, 0, Screen.width, Screen.height / 3), "HIGHSCORE", temp);
+        GUI.Label(new Rect(0, 2*Screen.height / 3, Screen.width, Screen.height / 3), "RESTART", temp);
+    }
+}

@@ -1,0 +1,11 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// Banner anchor passed to CreateBannerView.
+    /// </summary>
+    public enum AdPosition
+    {
+        Top = 0,
+        Bottom = 1,
+    }
+}

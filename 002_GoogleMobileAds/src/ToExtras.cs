@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class ToExtras : MonoBehaviour {
+
+	void OnMouseDown(){
+		Application.LoadLevel("Extras");
+	}
+}

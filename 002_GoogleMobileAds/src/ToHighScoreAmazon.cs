@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class ToHighScoreAmazon : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		bool ready = AGSClient.IsServiceReady();
+		
+	}
+	
+	void OnMouseDown(){
+		AGSClient.ShowGameCircleOverlay();
+	}
+}
