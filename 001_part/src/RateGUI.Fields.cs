@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public partial class RateGUI : MonoBehaviour {
+
+    public float menu_sorok = 3f; // harom sor: harom gomb
+    public float padding = 0.1f;
+    public Color color_yes = new Color(0.6f, 0.71f, 0.2f, 1f);
+    public Color color_no = new Color(0.73f, 0.11f, 0.28f, 1f);
+    public Font f;
+    public int font_size = 40;
+}
