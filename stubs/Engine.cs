@@ -138,7 +138,7 @@ namespace UnityEngine
 
         public static string Show()
         {
-            StringBuilder s = new StringBuilder("scene: " + Application.loadedLevelName + "\n");
+            StringBuilder s = new StringBuilder("show: " + Application.loadedLevelName + "\n");
             foreach (string label in labels)
                 s.Append(label + "\n");
             foreach (GameObject g in objects.Where(g => g.transform.parent == null))
@@ -152,7 +152,7 @@ namespace UnityEngine
             Transform t = g.transform;
             Vector3 r = t.localRotation.eulerAngles;
             s.Append(indent + g.name + " [" + string.Join(" ", g.components.Skip(1).Select(c => c.GetType().Name)) + "] at "
-                + Numbers(cx + t.position.x * unit, cy - t.position.z * unit) + " scale " + Numbers(t.localScale.x, t.localScale.y, t.localScale.z)
+                + Numbers((float)Math.Round(cx + t.position.x * unit), (float)Math.Round(cy - t.position.z * unit)) + " scale " + Numbers(t.localScale.x, t.localScale.y, t.localScale.z)
                 + " rot " + Numbers(r.x, r.y, r.z));
             if (g.renderer != null)
             {
@@ -161,6 +161,8 @@ namespace UnityEngine
             }
             if (g.GetComponent<GUIText>() != null)
                 s.Append(" text \"" + g.GetComponent<GUIText>().text + "\" size " + g.GetComponent<GUIText>().fontSize);
+            if (g.GetComponent<Camera>() != null)
+                s.Append(" view " + g.GetComponent<Camera>().rect);
             if (g.GetComponent<GUITexture>() != null)
                 s.Append(" inset " + g.GetComponent<GUITexture>().pixelInset);
             s.Append("\n");

@@ -65,8 +65,8 @@ namespace UnityEngine
 
         public Component AddComponent(string className)
         {
-            Type type = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(className)).First(t => t != null);
-            return Add((Component)Activator.CreateInstance(type));
+            // The game's scripts, as in Unity, are built into Assembly-CSharp.
+            return Add((Component)Activator.CreateInstance(Type.GetType(className + ", Assembly-CSharp", true)));
         }
 
         public T AddComponent<T>() where T : Component, new() { return (T)Add(new T()); }

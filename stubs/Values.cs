@@ -47,7 +47,7 @@ namespace UnityEngine
                 double ex = Math.Asin(Math.Clamp(2 * (qw * qx - qy * qz), -1, 1));
                 double ey = Math.Atan2(2 * (qw * qy + qx * qz), 1 - 2 * (qx * qx + qy * qy));
                 double ez = Math.Atan2(2 * (qw * qz + qx * qy), 1 - 2 * (qx * qx + qz * qz));
-                Func<double, float> deg = r => (float)((r * 180 / Math.PI + 360) % 360);
+                Func<double, float> deg = r => (float)((Math.Round(r * 180 / Math.PI, 2) + 360) % 360);
                 return new Vector3(deg(ex), deg(ey), deg(ez));
             }
         }

@@ -144,7 +144,12 @@ public class Palyaletrehozas : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-
+		// The last pair is gone: the time and the play count go to ApplicationModel for Endgame.
+		if (FindObjectsOfType(typeof(TileRotater)).Length == 0) {
+			ApplicationModel.timer_in_millisec = (int)(Time.timeSinceLevelLoad * 1000);
+			ApplicationModel.lejatszott_jatek_darabszam++;
+			Application.LoadLevel("Endgame");
+		}
 	}
 
 	void egyes_feltoltes(){

@@ -20,13 +20,17 @@ public class TimerGUI : MonoBehaviour {
 		}
 
 		full_time_ms /= 10;
+		if(full_time_ms == 100){
+			full_time_ms = 0;
+			full_time_sec++;
+		}
 
 		int ido_perc = full_time_sec / 60;
 		int ido_mp = full_time_sec - (ido_perc * 60);
 		if(ido_perc == 0){
-			timerGUI.text = full_time_sec + "," + full_time_ms + " sec";
+			timerGUI.text = full_time_sec + "," + full_time_ms.ToString("00") + " sec";
 		} else {
-			timerGUI.text = ido_perc + ":" + ido_mp + "," + full_time_ms ;
+			timerGUI.text = ido_perc + ":" + ido_mp.ToString("00") + "," + full_time_ms.ToString("00") ;
 		}
 
 		if(ApplicationModel.BUILD_MODE == ApplicationModel.BUILD_ENUM.GOOGLE){

@@ -12,7 +12,7 @@ public class ToMedalsAmazon : MonoBehaviour {
 	
 	}
 
-	void OnMouseClick(){
+	void OnMouseDown(){
 	
 		AGSClient.ShowSignInPage();
 	}
