@@ -61,9 +61,9 @@ namespace UnityEngine
             }
             Input.mouse = tapX >= 0;
             Input.escape = back;
-            GameObject hit = Input.mouse ? Hit(tapX, tapY) : null;
-            foreach (Component c in hit == null ? new List<Component>() : hit.components.ToList())
-                Send(c, "OnMouseDown");
+            if (Input.mouse && Hit(tapX, tapY) is GameObject hit)
+                foreach (Component c in hit.components.ToList())
+                    Send(c, "OnMouseDown");
             foreach (Component c in Live())
                 Send(c, "Update");
             foreach (Coroutine c in coroutines.ToList())
@@ -78,7 +78,7 @@ namespace UnityEngine
                 Send(c, "OnGUI");
             Input.mouse = Input.escape = false;
             foreach (Object o in destroyed)
-                Prefab(((GameObject)o));
+                Prefab((GameObject)o);
             destroyed.Clear();
             if (next != null)
                 Load(next);
