@@ -30,7 +30,6 @@ namespace UnityEngine
             frame = 0;
             Time.time = 0;
             Quitted = false;
-            next = null;
             PlayerPrefs.Open(prefsFile);
             Social.Active = null;
             GooglePlayGames.PlayGamesPlatform.instance = null;
