@@ -48,7 +48,7 @@ namespace UnityEngine
 
         internal static IEnumerable<Component> Live() { return objects.ToList().SelectMany(g => g.components.ToList()); }
 
-        // One frame: Start, the tap or back key, Update, coroutines, OnGUI, destroys, then a scene asked for.
+        // One frame: Start, the tap or back key, Update, coroutines, OnGUI, destroys, then a scene asked for (OnDestroy as the old one unloads).
         public static void Frame(int tapX = -1, int tapY = -1, bool back = false)
         {
             frame++;
@@ -85,6 +85,8 @@ namespace UnityEngine
 
         static void Load(string scene)
         {
+            foreach (Component c in Live())
+                Send(c, "OnDestroy");
             foreach (GameObject g in objects)
                 g.live = false;
             objects.Clear();

@@ -21,6 +21,11 @@ public class PEZOisAmazonServiceReadyChecker:MonoBehaviour {
 		AGSClient.Init(achievementsEnabled, leaderboardsEnabled, multiplayerEnabled);
 	}
 	
+	private void OnDestroy() {
+		AGSClient.ServiceReadyEvent -= serviceReadyHandler;
+		AGSClient.ServiceNotReadyEvent -= serviceNotReadyHandler;
+	}
+	
 	private void Update() {
 		var isready = AGSClient.IsServiceReady();
 		
