@@ -1,58 +1,57 @@
-using System;
+using UnityEngine;
 
 
-[global::System.Serializable]
-public partial class LevelsMenuGUI : global::UnityEngine.MonoBehaviour
+[System.Serializable]
+public partial class LevelsMenuGUI : MonoBehaviour
 {
-    public LevelsMenuGUI() :
-            base()
+    public LevelsMenuGUI()
     {
-        this.defoult_width = 800f;
-        this.font_szorzo = 1;
-        this.font_szorzo_int = 1;
+        defoult_width = 800f;
+        font_szorzo = 1;
+        font_szorzo_int = 1;
     }
 
     public virtual void Start()
     {
-        System.Int32 screenWidth = global::UnityEngine.Screen.width;
-        System.Int32 screenHeight = global::UnityEngine.Screen.height;
-        System.Single sorWidth = screenWidth * global::UnityEngine.Camera.main.orthographicSize / 1;
-        System.Single sorHeight = screenHeight / this.menu_sorok;
-        System.Single frustumDistance = 2 / this.menu_sorok * global::UnityEngine.Camera.main.orthographicSize;
-        this.font_szorzo = screenWidth / this.defoult_width;
-        global::UnityEngine.GameObject easyPlane = global::UnityEngine.GameObject.CreatePrimitive(global::UnityEngine.PrimitiveType.Cube);
-        easyPlane.transform.position = new global::UnityEngine.Vector3(0, 0, frustumDistance);
-        easyPlane.transform.localScale = new global::UnityEngine.Vector3(sorWidth / sorHeight * (frustumDistance - this.padding), 2, frustumDistance - this.padding);
-        easyPlane.transform.localRotation = new global::UnityEngine.Quaternion(90, 0, 0, 1);
-        easyPlane.renderer.material.shader = global::UnityEngine.Shader.Find("Self-Illumin/Bumped Diffuse");
-        easyPlane.renderer.material.color = this.color_easy;
-        easyPlane.AddComponent("LoadGameEasy");
-        global::UnityEngine.GameObject mediumPlane = global::UnityEngine.GameObject.CreatePrimitive(global::UnityEngine.PrimitiveType.Cube);
-        mediumPlane.transform.position = new global::UnityEngine.Vector3(0, 0, 0);
-        mediumPlane.transform.localScale = new global::UnityEngine.Vector3(sorWidth / sorHeight * (frustumDistance - this.padding), 2, frustumDistance - this.padding);
-        mediumPlane.transform.localRotation = new global::UnityEngine.Quaternion(90, 0, 0, 1);
-        mediumPlane.renderer.material.shader = global::UnityEngine.Shader.Find("Self-Illumin/Bumped Diffuse");
-        mediumPlane.renderer.material.color = this.color_medium;
-        mediumPlane.AddComponent("LoadGameMedium");
-        global::UnityEngine.GameObject hardPlane = global::UnityEngine.GameObject.CreatePrimitive(global::UnityEngine.PrimitiveType.Cube);
-        hardPlane.transform.position = new global::UnityEngine.Vector3(0, 0, -frustumDistance);
-        hardPlane.transform.localScale = new global::UnityEngine.Vector3(sorWidth / sorHeight * (frustumDistance - this.padding), 2, frustumDistance - this.padding);
-        hardPlane.transform.localRotation = new global::UnityEngine.Quaternion(90, 0, 0, 1);
-        hardPlane.renderer.material.shader = global::UnityEngine.Shader.Find("Self-Illumin/Bumped Diffuse");
-        hardPlane.renderer.material.color = this.color_hard;
-        hardPlane.AddComponent("LoadGameHard");
+        int width = Screen.width;
+        int height = Screen.height;
+        float length = width * Camera.main.orthographicSize / 1;
+        float square = height / menu_sorok;
+        float ratio = 2 / menu_sorok * Camera.main.orthographicSize;
+        font_szorzo = width / defoult_width;
+        GameObject easyButton = GameObject.CreatePrimitive(PrimitiveType.Cube);
+        easyButton.transform.position = new Vector3(0, 0, ratio);
+        easyButton.transform.localScale = new Vector3(length / square * (ratio - padding), 2, ratio - padding);
+        easyButton.transform.localRotation = new Quaternion(90, 0, 0, 1);
+        easyButton.renderer.material.shader = Shader.Find("Self-Illumin/Bumped Diffuse");
+        easyButton.renderer.material.color = color_easy;
+        easyButton.AddComponent("LoadGameEasy");
+        GameObject mediumButton = GameObject.CreatePrimitive(PrimitiveType.Cube);
+        mediumButton.transform.position = new Vector3(0, 0, 0);
+        mediumButton.transform.localScale = new Vector3(length / square * (ratio - padding), 2, ratio - padding);
+        mediumButton.transform.localRotation = new Quaternion(90, 0, 0, 1);
+        mediumButton.renderer.material.shader = Shader.Find("Self-Illumin/Bumped Diffuse");
+        mediumButton.renderer.material.color = color_medium;
+        mediumButton.AddComponent("LoadGameMedium");
+        GameObject hardButton = GameObject.CreatePrimitive(PrimitiveType.Cube);
+        hardButton.transform.position = new Vector3(0, 0, -ratio);
+        hardButton.transform.localScale = new Vector3(length / square * (ratio - padding), 2, ratio - padding);
+        hardButton.transform.localRotation = new Quaternion(90, 0, 0, 1);
+        hardButton.renderer.material.shader = Shader.Find("Self-Illumin/Bumped Diffuse");
+        hardButton.renderer.material.color = color_hard;
+        hardButton.AddComponent("LoadGameHard");
     }
 
     public virtual void OnGUI()
     {
-        global::UnityEngine.GUIStyle guiStyle = global::UnityEngine.GUI.skin.GetStyle("Label");
-        guiStyle.alignment = global::UnityEngine.TextAnchor.MiddleCenter;
-        guiStyle.font = this.f;
-        this.font_szorzo_int = (int)(this.font_size * this.font_szorzo);
-        guiStyle.fontSize = this.font_szorzo_int;
-        global::UnityEngine.GUI.Label(new global::UnityEngine.Rect(0, 0, global::UnityEngine.Screen.width, global::UnityEngine.Screen.height / 3), "EASY", guiStyle);
-        global::UnityEngine.GUI.Label(new global::UnityEngine.Rect(0, global::UnityEngine.Screen.height / 3, global::UnityEngine.Screen.width, global::UnityEngine.Screen.height / 3), "MEDIUM", guiStyle);
-        global::UnityEngine.GUI.Label(new global::UnityEngine.Rect(0, 2 * global::UnityEngine.Screen.height / 3, global::UnityEngine.Screen.width, global::UnityEngine.Screen.height / 3), "HARD", guiStyle);
+        GUIStyle guiStyle = GUI.skin.GetStyle("Label");
+        guiStyle.alignment = TextAnchor.MiddleCenter;
+        guiStyle.font = f;
+        font_szorzo_int = (int)(font_size * font_szorzo);
+        guiStyle.fontSize = font_szorzo_int;
+        GUI.Label(new Rect(0, 0, Screen.width, Screen.height / 3), "EASY", guiStyle);
+        GUI.Label(new Rect(0, Screen.height / 3, Screen.width, Screen.height / 3), "MEDIUM", guiStyle);
+        GUI.Label(new Rect(0, 2 * Screen.height / 3, Screen.width, Screen.height / 3), "HARD", guiStyle);
     }
 
     public virtual void Main()
