@@ -70,18 +70,18 @@ public class Palyaletrehozas : MonoBehaviour {
 			// This finds the largest card-shaped rectangle inside the texture, centred on its long
 			// axis. A 640x480 image with a 270x540 card gives scales 2.37 and 0.89, so the crop is
 			// 240x480 at x 200.
-			float qh = tw / cardwidth;
-			float qw = th / cardheight;
+			float qw = tw / cardwidth;
+			float qh = th / cardheight;
 			float qscale;
-			if(qh < qw)
-				qscale = qh;
-			else
+			if(qw < qh)
 				qscale = qw;
+			else
+				qscale = qh;
 			float finalcardwidth = cardwidth * qscale;
 			float finalcardheight = cardheight * qscale;
 			float finalx;
 			float finaly;
-			if(qscale == qh) {
+			if(qscale == qw) {
 				finalx = 0;
 				finaly = (th - finalcardheight) / 2;
 			}else{
@@ -89,13 +89,13 @@ public class Palyaletrehozas : MonoBehaviour {
 				finalx = (tw - finalcardwidth) / 2;
 			}
 			sourceRect = new Rect(finalx, finaly, finalcardwidth, finalcardheight);
-			int xx = Mathf.FloorToInt(sourceRect.x);
-			int xy = Mathf.FloorToInt(sourceRect.y);
-			int xw = Mathf.FloorToInt(sourceRect.width);
-			int xh = Mathf.FloorToInt(sourceRect.height);
+			int x1 = Mathf.FloorToInt(sourceRect.x);
+			int y1 = Mathf.FloorToInt(sourceRect.y);
+			int w = Mathf.FloorToInt(sourceRect.width);
+			int h = Mathf.FloorToInt(sourceRect.height);
 			// GetPixels needs the texture imported as readable.
-			Color[] pixels = imageTexture.GetPixels(xx, xy, xw, xh);
-			Texture2D tex = new Texture2D( xw, xh);
+			Color[] pixels = imageTexture.GetPixels(x1, y1, w, h);
+			Texture2D tex = new Texture2D( w, h);
 			tex.SetPixels( pixels );
 			tex.Apply();
 			hash.Add (d, tex);
@@ -122,23 +122,23 @@ public class Palyaletrehozas : MonoBehaviour {
 		foreach(TileRotater k in kartyak){
 			// This equals the horizontal cell size. padding_scaled turns pixels into world units
 			// with a screen height of 2, so 10 px at 1080 high is about 0.0185.
-			float padding_2 = boardwidth / boardheight * vertically - padding_scaled;
+			float horizontally_2 = boardwidth / boardheight * vertically - padding_scaled;
 			float vertically_2 = vertically - padding_scaled;
-			k.transform.localScale = new Vector3(padding_2 , y_scale , vertically_2);
+			k.transform.localScale = new Vector3(horizontally_2 , y_scale , vertically_2);
 		}
 
 	   	// Shows the pair count, e.g. "2x8" for 16 cards.
 	   	GUIszoveg.text = "2x" + kartyak.Length / 2;
 		for (int j = 0; j < osszes.Count; j++) {
 			kartyak[j].cimke = osszes[j];
-			RuntimeMaterialSwitcher gg = kartyak[j].gameObject.GetComponentInChildren<RuntimeMaterialSwitcher>();
-			UpperMaterialSwitcher uu = kartyak[j].gameObject.GetComponentInChildren<UpperMaterialSwitcher>();
-			LeftMaterialSwitcher ll = kartyak[j].gameObject.GetComponentInChildren<LeftMaterialSwitcher>();
-			RightMaterialSwitcher rr = kartyak[j].gameObject.GetComponentInChildren<RightMaterialSwitcher>();
+			RuntimeMaterialSwitcher runtime_switcher = kartyak[j].gameObject.GetComponentInChildren<RuntimeMaterialSwitcher>();
+			UpperMaterialSwitcher upper_switcher = kartyak[j].gameObject.GetComponentInChildren<UpperMaterialSwitcher>();
+			LeftMaterialSwitcher left_switcher = kartyak[j].gameObject.GetComponentInChildren<LeftMaterialSwitcher>();
+			RightMaterialSwitcher right_switcher = kartyak[j].gameObject.GetComponentInChildren<RightMaterialSwitcher>();
 			// Each card needs these child components, or the call throws.
-			uu.beallit(osszes[j], j, oszlopok_szama, sorok_szama);
-			ll.beallit(osszes[j], j, oszlopok_szama, sorok_szama);
-			rr.beallit(osszes[j], j, oszlopok_szama, sorok_szama);
+			upper_switcher.beallit(osszes[j], j, oszlopok_szama, sorok_szama);
+			left_switcher.beallit(osszes[j], j, oszlopok_szama, sorok_szama);
+			right_switcher.beallit(osszes[j], j, oszlopok_szama, sorok_szama);
 		}
 	}
 	
@@ -214,7 +214,7 @@ public class Palyaletrehozas : MonoBehaviour {
 	void palya_letrehozas(int sor, int oszlop){
 		for (int i = 0; i < sor; i++) {
 			for (int j = 0; j < oszlop; j++) {
-				Transform boardClone = Instantiate(kartya_prefab, new Vector3 (x_eltolas+ 1.0f * j, 0, z_eltolas+ 1.0f * i), new Quaternion(0.0f,0.0f,0.0f, 0.0f)) as Transform;
+				Instantiate(kartya_prefab, new Vector3 (x_eltolas+ 1.0f * j, 0, z_eltolas+ 1.0f * i), new Quaternion(0.0f,0.0f,0.0f, 0.0f));
 			}
 		}
 	}
