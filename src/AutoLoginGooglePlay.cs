@@ -7,7 +7,7 @@ public class AutoLoginGooglePlay : MonoBehaviour
     // Use this for initialization
 	private void Start () 	{
         // Activate first so Social.localUser reports the Play Games player.
-        GooglePlayGames.PlayGamesPlatform.Activate();
+        PlayGamesPlatform.Activate();
         if (Social.localUser.authenticated) {
         }
     }

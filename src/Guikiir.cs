@@ -6,6 +6,6 @@ public class Guikiir : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Rebuilt every frame, so the label follows resolution and orientation changes.
-		screen_size.text = (string)"screen: " + Screen.width + "x" + Screen.height;
+		screen_size.text = "screen: " + Screen.width + "x" + Screen.height;
 	}
 }

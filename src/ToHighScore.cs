@@ -29,7 +29,7 @@ public class ToHighScore : MonoBehaviour {
 
 	void Update(){
 		if(ApplicationModel.BUILD_MODE == ApplicationModel.BUILD_ENUM.AMAZON){
-			bool ready = AGSClient.IsServiceReady();
+			AGSClient.IsServiceReady();
 		}
 	}
 }

@@ -9,7 +9,7 @@ public class ToHighScoreAmazon : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		bool ready = AGSClient.IsServiceReady();
+		AGSClient.IsServiceReady();
 		
 	}
 	
