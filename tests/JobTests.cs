@@ -1,4 +1,4 @@
-// One test a job of DESIGN.md, each played from the host's scene table.
+// One test for each thing the game does for a player, each played from the host's scene table.
 using System.Linq;
 using UnityEngine;
 using Xunit;

@@ -1,4 +1,4 @@
-// The rules that the jobs rest on, related cases grouped.
+// The rules that those rest on, related cases grouped.
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
